@@ -224,24 +224,20 @@ namespace c
         }
 
         /// <summary>
-        /// An empty value writes nothing, so that file gets no line for it. Every non-empty value
-        /// goes on a line of its own at the end of the file.
+        /// Every value, an empty one too, goes on a line of its own at the end of the file, so
+        /// the five files keep the same number of lines.
         /// </summary>
         public static void ProcAppendDataInEndFile(string NameFile, string AppendValue)
         {
-            if (AppendValue != "")
-            {
-                StreamWriter fAppData = new StreamWriter(NameFile, true);
-                fAppData.WriteLine(AppendValue);
-                fAppData.Close();
-            }
+            StreamWriter fAppData = new StreamWriter(NameFile, true);
+            fAppData.WriteLine(AppendValue);
+            fAppData.Close();
         }
 
         /// <summary>
         /// Removes the 1-based line SaveLine by copying the other lines to tempdata.txt in the
         /// working directory and then writing them back. A SaveLine outside the file copies
-        /// everything unchanged. Empty lines are not copied back, because the append step skips
-        /// empty values.
+        /// everything unchanged. Empty lines are copied back as empty lines.
         /// </summary>
         public static void ProcDeleteDataInFile(string NameFile, int SaveLine)
         {
@@ -276,8 +272,7 @@ namespace c
 
         /// <summary>
         /// Replaces the 1-based line SaveLine with NewValue, using the same temp-file copy as the
-        /// delete. An empty NewValue writes nothing, so that line disappears instead of being
-        /// replaced.
+        /// delete. An empty NewValue leaves that line empty.
         /// </summary>
         public static void ProcEditDataInFile(string NameFile, int SaveLine, string NewValue)
         {

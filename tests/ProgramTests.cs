@@ -106,6 +106,11 @@ public class ProgramTests : IDisposable
         string output = Run(() => Program.ProcCommandOne(3), "PS101", "Інший", "Інший", "Інша", "1");
         Assert.Contains("Цей номер авіарейсу існує у БД", output);
         AssertBase(Lviv, Odesa);
+
+        // An empty field still takes its line, so the files stay aligned.
+        string[] noNumber = { "", "Київ-Харків", "Boeing", "Бориспіль", "800" };
+        Run(() => Program.ProcCommandOne(3), noNumber);
+        AssertBase(Lviv, Odesa, noNumber);
     }
 
     [Fact]
@@ -119,6 +124,10 @@ public class ProgramTests : IDisposable
         string output = Run(() => Program.ProcCommandTwo(3), "PS999", "Ніде", "Ніякий", "Ніяка", "0");
         Assert.Contains("Цей номер авіарейсу не знайдено у БД", output);
         AssertBase(Lviv, edited, Kharkiv);
+
+        Run(() => Program.ProcCommandTwo(3), "PS101", "", "Boeing", "Бориспіль", "1200");
+        string[] noRoute = { "PS101", "", "Boeing", "Бориспіль", "1200" };
+        AssertBase(noRoute, edited, Kharkiv);
     }
 
     [Fact]
