@@ -539,8 +539,8 @@ namespace c
         public static void ProcCreateReport()
         {
             StreamWriter fReportOut;
-            StreamReader fMarshut, fNumber, fPrice, fStation, fTypeWS;
-            string strTemp = "", strNumber = "", strStation = "", strType = "", strPrice = "";
+            StreamReader fMarshut, fNumber, fPrice, fStation, fType;
+            string strMarshut = "", strNumber = "", strStation = "", strType = "", strPrice = "";
             fReportOut = new StreamWriter(NameFileReport, false);
             int CountLine;
             int LineCh = FuncCheckVoidBaseData();
@@ -548,20 +548,20 @@ namespace c
             fNumber = new StreamReader(NameFileNumber);
             fPrice = new StreamReader(NameFilePrice);
             fStation = new StreamReader(NameFileStancia);
-            fTypeWS = new StreamReader(NameFileType);
+            fType = new StreamReader(NameFileType);
             CountLine = 0;
             while (CountLine < LineCh)
             {
                 CountLine += 1;
                 // If another file is shorter than the number file, ReadLine returns null here and
                 // the field is printed empty.
-                strTemp = fMarshut.ReadLine();
+                strMarshut = fMarshut.ReadLine();
                 strNumber = fNumber.ReadLine();
                 strPrice = fPrice.ReadLine();
                 strStation = fStation.ReadLine();
-                strType = fTypeWS.ReadLine();
+                strType = fType.ReadLine();
                 fReportOut.WriteLine("запис №" + CountLine + ":");
-                fReportOut.WriteLine("    " + "маршут: " + strTemp);
+                fReportOut.WriteLine("    " + "маршут: " + strMarshut);
                 fReportOut.WriteLine("    " + "номер авіарейсу: " + strNumber);
                 fReportOut.WriteLine("    " + "ціна квитка: " + strPrice);
                 fReportOut.WriteLine("    " + "станція: " + strStation);
@@ -572,7 +572,7 @@ namespace c
             fNumber.Close();
             fPrice.Close();
             fStation.Close();
-            fTypeWS.Close();
+            fType.Close();
             fReportOut.Close();
         }
 
