@@ -25,14 +25,13 @@ namespace c
         /// </summary>
         public static void ProcCheckFiles()
         {
-            bool CheckFiles = true;
             StreamReader fNum, fType, fMarshut, fStancia, fPrice;
             string strFills = "";
             bool IsErrorBaseData = false;
             int[] NumberStrFill = new int[5];
             // Any missing file sends control to the else branch, which marks the base as broken
             // and clears every file.
-            if (File.Exists(NameFileNumber) && CheckFiles && File.Exists(NameFileMarshut) && CheckFiles && File.Exists(NameFileType) && CheckFiles && File.Exists(NameFileStancia) && CheckFiles && File.Exists(NameFilePrice))
+            if (File.Exists(NameFileNumber) && File.Exists(NameFileMarshut) && File.Exists(NameFileType) && File.Exists(NameFileStancia) && File.Exists(NameFilePrice))
             {
                 fNum = new StreamReader(NameFileNumber);
                 fType = new StreamReader(NameFileType);
@@ -112,14 +111,12 @@ namespace c
         /// </summary>
         public static string FuncWriteTab(int CountTab)
         {
-            string Result = "";
             string strTabSing = "";
             for (int iWrTab = 1; iWrTab <= CountTab; iWrTab++)
             {
                 strTabSing += "    ";
             }
-            Result = strTabSing;
-            return Result;
+            return strTabSing;
         }
 
         /// <summary>
